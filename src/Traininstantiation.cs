@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class Traininstantiation : MonoBehaviour 
+{   
+	
+	/// <summary>
+	/// Awake spawns the chosen train before any Start in the scene runs.
+	/// </summary>
+	void Awake()
+	{
+		var bojk = Instantiate(Resources.Load("Trainupgrade/Train"+Menu.Trainnumber),transform.position,transform.rotation) as GameObject;
+	}
+
+}
