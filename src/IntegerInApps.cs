@@ -20,6 +20,7 @@ public class IntegerInApps : MonoBehaviour {
     public string key;
 
     void Start () {
+        GoogleIAB.purchaseSucceededEvent += purchaseSucessEvent;
 
 	}
     public void purchaseSucessEvent(GooglePurchase purchase)

@@ -76,6 +76,7 @@ public class frontcheck : MonoBehaviour
 			
 		Leveltarget.mee.Checklevelcomplete();
 		print("move finishcount"+Move.finishcount);
+		StartCoroutine(waitforbordercheck());// lifts this station's border so the train can drive on
 		
 		}else{
 		Move.iscrashed=true;

@@ -40,6 +40,7 @@ public class Storepage : MonoBehaviour {
 		ThirdButton.transform.position=new Vector3(0.76f,-1.50f,005f);	
 		
 		Instance = this;
+		GoogleIAB.purchaseFailedEvent += purchaseFailedEvent;
 		Footerup = GameObject.Find("Footerup");			
 		Footerdown = GameObject.Find("Footerdown");	
 		
