@@ -174,7 +174,7 @@ public static class Scenes
 	}
 
 	/// Three stations on a straight line, 500 apart. A stop counts with the train's nose 0 to 15 past
-	/// a platform's start; the platform ends at 20, then come a hazard and the border.
+	/// a platform's start; the platform ends at 20, then come a hazard (at 21) and the border (at 26).
 	static void Level(int n)
 	{
 		Obj("Traininstantiation").AddComponent<Traininstantiation>();
@@ -191,9 +191,9 @@ public static class Scenes
 			float p = 500 * k - 100;
 			Box(Obj("Frontcheck" + k, 0, 0, p + 10), 6, 6, 20, true);
 			Box(Obj("Backcheck" + k, 0, 0, p - 15), 6, 6, 14, true);
-			var border = Obj("Frontborder" + k, 0, 0, p + 23);
+			var border = Obj("Frontborder" + k, 0, 0, p + 27);
 			Box(border, 6, 6, 2, true);
-			Tagged(hazards[k - 1], hazards[k - 1], -2, 1, k == 1, border.transform);
+			Tagged(hazards[k - 1], hazards[k - 1], -6, 1, k == 1, border.transform);
 			Obj("Goodstransfer" + k, 8, 0, p - 10);
 			var walker = Obj(k == 2 ? "Incha" : "Passenger" + k, 5, 0, p - 5);
 			walker.tag = "character" + k;
@@ -223,14 +223,14 @@ public static class Scenes
 		Gui("Accel", 0.35f, -0.05f, 150, 150, pad.transform);
 		pad.AddComponent<Texturescale>();
 
-		Tagged("Camtrigger", "Camtrigger", 200, 2, true);
-		Tagged("Subwayenter", "Subwayenter", 600, 2, true);
-		Tagged("Subwayexit", "Subwayexit", 700, 2, true);
+		Tagged("Camtrigger", "Camtrigger", 120, 2, true);
+		Tagged("Subwayenter", "Subwayenter", 140, 2, true);
+		Tagged("Subwayexit", "Subwayexit", 190, 2, true);
 		Tagged("Nearfinish", "Nearfinish", 1300, 2, true);
 
-		var rocks = Obj("Rocks", 15, 20, 1120);
+		var rocks = Obj("Rocks", 15, 20, 170);
 		for (int i = 1; i <= 3; i++) Shape("Rock" + i, i, 0, 0, rocks.transform);
-		var fall = Obj("Rockfall", 0, 0, 1100);
+		var fall = Obj("Rockfall", 0, 0, 150);
 		Box(fall, 6, 6, 2, true);
 		fall.AddComponent<Rockfall>().Objects = rocks.transform;
 
@@ -247,15 +247,16 @@ public static class Scenes
 		Shape("Boost", 5, 0, 30).AddComponent<_boost>().Timerepeat = 1;
 		Gui("Boost2", 0.5f, 0.9f, 100, 50).AddComponent<Boost2>().Timerepeat = 1;
 
+		// The hints come early, where a driver starting off still holds Accel.
 		if (n == 1)
 		{
 			Gui("Turntrack", 10, 0.5f, 300, 100, null, 0);
 			Gui("Traintrack", 0.35f, 0.6f, 300, 100, null, 0);
 			Gui("Brake", 10, 0.4f, 300, 100, null, 0);
 			Gui("Finger1", 0.8f, 0.3f, 80, 80, null, 0).AddComponent<tweentexture1>();
-			Box(Obj("Helptrigger", 0, 0, 20), 6, 6, 2, true);
-			Box(Obj("Traintrigger", 0, 0, 60), 6, 6, 2, true);
-			Box(Obj("Braketrigger", 0, 0, 100), 6, 6, 2, true);
+			Box(Obj("Helptrigger", 0, 0, 10), 6, 6, 2, true);
+			Box(Obj("Traintrigger", 0, 0, 30), 6, 6, 2, true);
+			Box(Obj("Braketrigger", 0, 0, 45), 6, 6, 2, true);
 		}
 
 		var complete = Obj("Levelcomplete");

@@ -49,7 +49,7 @@ public class Play : IDisposable
 	public Vector3 Train { get { return GameObject.FindWithTag("Playerbody").transform.position; } }
 
 	/// From the start to the menu, its buttons in place.
-	public Play ToMenu() { Do("wait 6.5"); return this; }
+	public Play ToMenu() { Do("wait 7"); return this; }
 
 	/// From the menu: Play, the level's button, Select, and the camera's intro.
 	public Play ToLevel(int level)
@@ -58,15 +58,33 @@ public class Play : IDisposable
 		return this;
 	}
 
-	/// Holds Accel until the train would stop with its nose at z, as a player watching it would, and
-	/// lets it come to a stop.
-	public void Drive(float z)
+	/// Runs frames until the condition holds, for 30 seconds at most.
+	public void Run(Func<bool> until)
+	{
+		for (int i = 0; i < 900 && !until(); i++) Engine.Frame();
+	}
+
+	/// Holds Accel until the condition holds, as a player watching the train would, then lets go.
+	public void Hold(Func<bool> until)
 	{
 		var accel = Find("Accel").guiTexture.GetScreenRect();
 		Engine.Mouse(new Vector2(accel.x + accel.width / 2, accel.y + accel.height / 2), true);
-		for (int i = 0; i < 900 && Train.z + 2 + Move.Speed * Move.Speed / 50 + Move.Speed / 60 < z; i++) Engine.Frame();
+		Run(until);
 		Engine.Mouse(Input.mousePosition, false);
-		for (int i = 0; i < 900 && Move.Speed > 0; i++) Engine.Frame();
+	}
+
+	/// Holds Accel until the train would stop with its nose at z, and lets it come to a stop.
+	public void Drive(float z)
+	{
+		Hold(() => Train.z + 2 + Move.Speed * Move.Speed / 50 + Move.Speed / 60 >= z);
+		Run(() => Move.Speed == 0);
+	}
+
+	/// Finishes the level's three stations.
+	public Play Finish()
+	{
+		for (int k = 1; k <= 3; k++) Station(k);
+		return this;
 	}
 
 	/// Stops at station k, the nose 6 units along its platform, and waits for its border to lift.
