@@ -218,6 +218,17 @@ public class LevelTests
 	}
 
 	[Fact]
+	public void ACrashAfterTheLevelIsCompletedLeavesTheCompletePopup()
+	{
+		using (var play = new Play().ToMenu().ToLevel(1).Finish())
+		{
+			play.Hold(() => crashcheck.iscrashed);
+			Assert.True(play.Find("Levelcomplete").activeSelf);
+			Assert.False(play.Find("Levelfail").activeSelf);
+		}
+	}
+
+	[Fact]
 	public void TheCrossingTrainStartsAtItsTriggerAndMeetingItCrashes()
 	{
 		using (var play = new Play().ToMenu().ToLevel(1))
