@@ -76,6 +76,8 @@ public static class Program
 		if (g.guiTexture != null)
 			text += " texture " + (g.guiTexture.texture == null ? "none" : g.guiTexture.texture.name) + " alpha " + g.guiTexture.color.a + " rect " + g.guiTexture.GetScreenRect();
 		if (g.guiText != null) text += " text \"" + g.guiText.text + "\"";
+		var r = g.transform.renderer;
+		if (r != null) text += " material " + (r.material.mainTexture == null ? "none" : r.material.mainTexture.name) + " alpha " + r.material.color.a;
 		Console.WriteLine(text);
 	}
 }

@@ -88,7 +88,6 @@ namespace UnityEngine
 	/// A box round the object's position: center and size.
 	public class Collider : Component
 	{
-		public bool enabled = true;
 		public bool isTrigger;
 		public Vector3 center;
 		public Vector3 size = new Vector3(1, 1, 1);

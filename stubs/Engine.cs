@@ -159,7 +159,7 @@ namespace UnityEngine
 		/// Box overlaps between colliders, where one of the pair has a Rigidbody: enter and exit messages.
 		static void Touches()
 		{
-			var all = objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Collider>()).Where(c => c.enabled).ToList();
+			var all = objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Collider>()).ToList();
 			var now = new Dictionary<long, Collider[]>();
 			for (int i = 0; i < all.Count; i++)
 				for (int j = i + 1; j < all.Count; j++)

@@ -159,7 +159,6 @@ namespace UnityEngine
 				position = at;
 			}
 		}
-		public Vector3 forward { get { return rotation * Vector3.forward; } }
 		public Transform FindChild(string name) { return children.FirstOrDefault(c => c.name == name); }
 		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 		public void Translate(Vector3 translation) { position = position + rotation * translation; }

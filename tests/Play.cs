@@ -34,7 +34,12 @@ public class Play : IDisposable
 		Program.Boot();
 	}
 
-	public void Dispose() { Console.SetOut(before); }
+	/// A fault in a script is reported on the console, as Unity does, and fails the test.
+	public void Dispose()
+	{
+		Console.SetOut(before);
+		Xunit.Assert.DoesNotContain("exception in", Log);
+	}
 
 	public string Log { get { return console.ToString(); } }
 
