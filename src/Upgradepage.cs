@@ -22,7 +22,7 @@ public class Upgradepage : MonoBehaviour
 		{
 			iTween.MoveTo(GameObject.Find(Pageparts[i]),iTween.Hash("y",Pageypos[i],"time",0.5,"delay",1.25,"easetype","easeOutExpo"));
 		}
-		// Fades in what Menu's Fadein hid.
+		// Fades in the first five, which Menu's Fadein hid.
 		for(int i=0;i<5;i++)
 		{
 			iTween.FadeTo(GameObject.Find(Pageparts[i]),iTween.Hash("alpha",0.5f,"time",0.5f,"delay",1.25,"easetype","easeOutExpo"));
