@@ -57,7 +57,7 @@ namespace UnityEngine
 			realtime += Step;
 			if (pending != null)
 			{
-				foreach (var g in objects.ToArray()) Kill(g);
+				foreach (var g in objects.Where(g => g.transform.parent == null).ToArray()) Kill(g);
 				invokes.Clear(); routines.Clear(); dooms.Clear(); contacts.Clear(); pressed.Clear();
 				Application.loadedLevelName = pending;
 				pending = null;
@@ -160,12 +160,13 @@ namespace UnityEngine
 		static void Touches()
 		{
 			var all = objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<Collider>()).ToList();
+			var bodies = all.Select(c => c.attachedRigidbody).ToList();
 			var now = new Dictionary<long, Collider[]>();
 			for (int i = 0; i < all.Count; i++)
 				for (int j = i + 1; j < all.Count; j++)
 				{
 					Collider a = all[i], b = all[j];
-					Rigidbody ra = a.attachedRigidbody, rb = b.attachedRigidbody;
+					Rigidbody ra = bodies[i], rb = bodies[j];
 					if (ra == null && rb == null || ra == rb || Physics.ignored.Contains(Physics.Key(a.gameObject.layer, b.gameObject.layer))) continue;
 					if (a.Overlaps(b)) now[Math.Min(a.id, b.id) * 100000L + Math.Max(a.id, b.id)] = new[] { a, b };
 				}
