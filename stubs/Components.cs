@@ -95,7 +95,11 @@ namespace UnityEngine
 		{
 			get
 			{
-				for (var t = transform; t != null; t = t.parent) if (t.GetComponent<Rigidbody>() != null) return t.GetComponent<Rigidbody>();
+				for (var t = transform; t != null; t = t.parent)
+				{
+					var body = t.GetComponent<Rigidbody>();
+					if (body != null) return body;
+				}
 				return null;
 			}
 		}

@@ -41,8 +41,9 @@ namespace UnityEngine
 		/// Takes effect at the start of the next frame.
 		public static void LoadLevel(string name)
 		{
-			if (Engine.SceneName(name) == null) Console.WriteLine("LoadLevel: no scene named " + name);
-			else Engine.pending = Engine.SceneName(name);
+			var scene = Engine.SceneName(name);
+			if (scene == null) Console.WriteLine("LoadLevel: no scene named " + name);
+			else Engine.pending = scene;
 		}
 		public static float GetStreamProgressForLevel(string levelName) { return Engine.SceneName(levelName) == null ? 0 : 1; }
 	}
