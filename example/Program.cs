@@ -68,9 +68,12 @@ public static class Program
 		Engine.Frame();
 	}
 
+	/// The object of that name, an active one first, as show reports it.
+	public static GameObject Find(string name) { return Engine.Objects.Where(o => o.name == name).OrderBy(o => !o.activeInHierarchy).FirstOrDefault(); }
+
 	static void Show(string name)
 	{
-		var g = Engine.Objects.Where(o => o.name == name).OrderBy(o => !o.activeInHierarchy).FirstOrDefault();
+		var g = Find(name);
 		if (g == null) { Console.WriteLine("no object " + name); return; }
 		var text = name + (g.activeInHierarchy ? " active" : " inactive") + " at " + g.transform.position;
 		if (g.guiTexture != null)

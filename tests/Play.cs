@@ -45,7 +45,7 @@ public class Play : IDisposable
 
 	public void Do(params string[] lines) { foreach (var line in lines) Program.Command(line); }
 
-	public GameObject Find(string name) { return Engine.Objects.Where(o => o.name == name).OrderBy(o => !o.activeInHierarchy).FirstOrDefault(); }
+	public GameObject Find(string name) { return Program.Find(name); }
 
 	public float Y(string name) { return Find(name).transform.position.y; }
 
