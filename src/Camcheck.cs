@@ -21,8 +21,9 @@ public class Camcheck : MonoBehaviour
 	{
 		if(col.gameObject.tag == "Camtrigger")
 		{
-			// Saved so the view in use before the trigger can be restored after the timed switch.
-			camvalue=camfollow.camview;
+			// Saved so the view in use before the trigger can be restored after the timed switch;
+			// a trigger met during a switch keeps the view saved before it.
+			if(!iscamcheck) camvalue=camfollow.camview;
 			StartCoroutine(waitforcam());
 		}
 		

@@ -99,7 +99,7 @@ public class Levelcomplete : MonoBehaviour {
         }
         if (GameObject.Find("Moregames").guiTexture.GetScreenRect().Contains(pos))
         {
-            PromiseAdsManager.Instance.ShowMoreGamesNew();
+            if (PromiseAdsManager.Instance) PromiseAdsManager.Instance.ShowMoreGamesNew();
            
         }
     }

@@ -61,7 +61,7 @@ public class Levelfail : MonoBehaviour {
         }
         if (GameObject.Find("Moregames").guiTexture.GetScreenRect().Contains(pos))
         {
-            PromiseAdsManager.Instance.ShowMoreGamesNew();
+            if (PromiseAdsManager.Instance) PromiseAdsManager.Instance.ShowMoreGamesNew();
         }
         if (GameObject.Find("Restart").guiTexture.GetScreenRect().Contains(pos))
         {

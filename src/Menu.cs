@@ -124,22 +124,22 @@ public class Menu : MonoBehaviour
 		}
 		if(GameObject.Find("Moregames").guiTexture.HitTest(pos))// if moregame is hit
 		{
-			PromiseAdsManager.Instance.ShowMoreGamesNew();// call show more games
+			if(PromiseAdsManager.Instance) PromiseAdsManager.Instance.ShowMoreGamesNew();// call show more games
 		}
 		if(GameObject.Find("Setmoregames").guiTexture.HitTest(pos))// if Setmoregames is  hit
 		{
 		}
 		if(GameObject.Find("Upgrademoregames").guiTexture.HitTest(pos))// if upgrade moregame is hit
 		{
-			PromiseAdsManager.Instance.ShowMoreGamesNew();
+			if(PromiseAdsManager.Instance) PromiseAdsManager.Instance.ShowMoreGamesNew();
 		}
 		if(GameObject.Find("Levelmoregames").guiTexture.HitTest(pos))//if levelmoregame is hit
 		{
-			PromiseAdsManager.Instance.ShowMoreGamesNew();
+			if(PromiseAdsManager.Instance) PromiseAdsManager.Instance.ShowMoreGamesNew();
 		}
 		if(GameObject.Find("Storemoregames").guiTexture.HitTest(pos))//if storemoregame is hit
 		{
-			PromiseAdsManager.Instance.ShowMoreGamesNew();
+			if(PromiseAdsManager.Instance) PromiseAdsManager.Instance.ShowMoreGamesNew();
 		}
 		// Lastfunction remembers which page the store covered, so that Storehome can bring that
 		// page back.
@@ -398,7 +398,7 @@ public class Menu : MonoBehaviour
 		}
 		if(!PlayerPrefs.HasKey(gameEnum.Money))
 		{
-			PlayerPrefs.SetString(gameEnum.Money, "0");
+			PlayerPrefs.SetInt(gameEnum.Money, 0);
 		}
 	}
 	

@@ -21,13 +21,13 @@ public class Levelsdrag : MonoBehaviour
 	    {
 			pos2 = Input.mousePosition;
 		    // Only rightward drags of more than 10 pixels move the list. For example, a 200 pixel
-		    // drag gives 0.02, which shifts the list by 0.000002.
+		    // drag gives 0.02, which shifts the list by 0.02 each frame it is held.
 		    float Posval = (pos2.x - pos1.x) / 10000;
 			print("asdfa "+(Posval));
 			
 					if(Posval > 0.001f)
 					{
-						iTween.MoveTo (Parent.gameObject, iTween.Hash ("x",Parent.position.x + Posval/10000,"time",0,"delay",0,"easetype","easeiNExpo"));
+						iTween.MoveTo (Parent.gameObject, iTween.Hash ("x",Parent.position.x + Posval,"time",0,"delay",0,"easetype","easeiNExpo"));
 					}
 		}
 		

@@ -46,7 +46,7 @@ public class Settings : MonoBehaviour
 		iTween.MoveTo(Facebook, iTween.Hash("y", .067, "time", 0.25, "delay", 2.25, "easetype", iTween.EaseType.easeOutExpo));
 
 		iTween.MoveTo(Title, iTween.Hash("y", 0.85, "time", 1, "delay", 1.5, "easetype", iTween.EaseType.easeOutExpo));
-		iTween.FadeTo(Facebook, iTween.Hash("alpha", 1.0f, "time", 0.25, "dealy", 3, "easetype", iTween.EaseType.easeOutExpo));
+		iTween.FadeTo(Facebook, iTween.Hash("alpha", 1.0f, "time", 0.25, "delay", 3, "easetype", iTween.EaseType.easeOutExpo));
 	}
 	
 	/// <summary>

@@ -170,7 +170,7 @@ public class MenuTests
 			play.Do("click Play", "wait 2.5", "drag Levelbg -300");
 			Assert.Equal(0f, play.Find("LevelsDrag").transform.position.x);
 			play.Do("drag Levelbg 300", "wait 0.1");
-			Assert.InRange(play.Find("LevelsDrag").transform.position.x, 1e-6f, 1e-3f);
+			Assert.InRange(play.Find("LevelsDrag").transform.position.x, 0.1f, 1f);
 		}
 	}
 
