@@ -8,7 +8,7 @@ public class Settings : MonoBehaviour
 {
 
 	public static Settings Instance;
-	private GameObject Bribevia, Footerup, Footerdwon, Sound, Setmoregames, Sethome, Facebook, Title;
+	private GameObject Bribevia, Footerup, Footerdown, Sound, Setmoregames, Sethome, Facebook, Title;
 	void Start () 
 	{
 
@@ -17,7 +17,7 @@ public class Settings : MonoBehaviour
 		// must exist under exactly this name when Start runs.
 		Bribevia = GameObject.Find("Bribevia");
 		Footerup = GameObject.Find("Footerup");
-		Footerdwon = GameObject.Find("Footerdown");
+		Footerdown = GameObject.Find("Footerdown");
 		Sound = GameObject.Find("Sound");
 		Setmoregames = GameObject.Find("Setmoregames");
 		Sethome = GameObject.Find("Sethome");
@@ -60,7 +60,7 @@ public class Settings : MonoBehaviour
 		iTween.FadeTo(Bribevia, iTween.Hash("alpha", 0, "time", .2, "delay", .3, "easetype", iTween.EaseType.easeInExpo));
 		
 		iTween.MoveTo(Footerup, iTween.Hash("y", 1.50, "time", 0.29f, "delay", .5, "easetype", iTween.EaseType.easeInExpo));
-		iTween.MoveTo(Footerdwon, iTween.Hash("y", 1.40, "time", 0.25f, "delay", .3, "easetype", iTween.EaseType.easeInExpo));
+		iTween.MoveTo(Footerdown, iTween.Hash("y", 1.40, "time", 0.25f, "delay", .3, "easetype", iTween.EaseType.easeInExpo));
 		
 		iTween.MoveTo(Sound, iTween.Hash("y", -1.50, "time", 0.29f, "delay", .5, "easetype", iTween.EaseType.easeInExpo));
 		iTween.MoveTo(Setmoregames, iTween.Hash("y", -1.50, "time", 0.29f, "delay", .5, "easetype", iTween.EaseType.easeInExpo));
