@@ -19,10 +19,9 @@ public class Bogiechange : MonoBehaviour
 	/// </summary>
 	public void Changebogies()
 	{
-		int getvalue = Menu.Trainnumber;
 		for(int i=0;i<Bogies.Length;i++)
 		{
-			if(Bogies[i].name == "Bogie"+getvalue)
+			if(Bogies[i].name == "Bogie"+Menu.Trainnumber)
 			 {
 				Bogies[i].gameObject.SetActive(true);	
 			 }

@@ -21,12 +21,10 @@ public class Boost2 : MonoBehaviour
 	
 	void fadeIn()
 	{
-		Color temp = (guiTexture.color);
+		Color temp = guiTexture.color;
 		// FadeTime swings between 1 and 5. With FadeMax 2 and Timerepeat 1, a FadeTime of 1 gives
 		// alpha 0.5, and 2 or more gives 1 after clamping.
-		float lerpValue = Mathf.InverseLerp(0, Timerepeat, FadeTime / FadeMax);
-		
-			temp.a =  lerpValue;
+			temp.a =  Mathf.InverseLerp(0, Timerepeat, FadeTime / FadeMax);
 			guiTexture.color = temp;
 					
 			

@@ -27,7 +27,7 @@ public class Goods : MonoBehaviour
 			xmin = transform.position.x;
 		
 		    transform.renderer.enabled = false;
-			transform.FindChild(""+name).renderer.enabled = false;
+			transform.FindChild(name).renderer.enabled = false;
 	}
 	
 	
@@ -38,7 +38,7 @@ public class Goods : MonoBehaviour
 				// Detaching the goods keeps the moving train from carrying them along.
 				transform.parent = null;
 				transform.renderer.enabled=true;
-				transform.FindChild(""+name).renderer.enabled=true;
+				transform.FindChild(name).renderer.enabled=true;
 				islifted = true;
 			    // The steps are chained by delay: lift at 0.5s, drop at 1s, move sideways from
 			    // 1.5s, go to finalypos at 2s and settle at 4s. islifted makes this run once.

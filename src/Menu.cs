@@ -85,8 +85,7 @@ public class Menu : MonoBehaviour
 			Invoke("LevelComAd",0.64f);// calling function
 			Upgradepage.mee.Upgradeup();// moving upgrde page up
 			// Returning from level 3 sets Levelnumber to 4.
-			int num = Leveltarget.currentlevel+1;// next level number
-			Levelnumber = num;// storing level number
+			Levelnumber = Leveltarget.currentlevel+1;// storing next level number
 			// Reset here so the next entry to the menu plays the intro again.
 			islevelcomplete = false;
 		}
@@ -99,7 +98,7 @@ public class Menu : MonoBehaviour
 	{
 		if(Input.GetMouseButtonDown(0))// on pushing input
 		{
-			clickcontrol((Vector2)Input.mousePosition);// calling function
+			clickcontrol(Input.mousePosition);// calling function
 		}
 	}
 	void LevelComAd() {
@@ -409,46 +408,34 @@ public class Menu : MonoBehaviour
 	{
 		foreach (Transform child in Menugroup) {// finding all props in menugroup
 			Rect bg = child.guiTexture.pixelInset;
-			float t1 = bg.width;
-			Rect  bg2 = child.guiTexture.pixelInset;				
-			Guitexscale.buttoncalculations(t1,bg2.height,1280,720);
+			Guitexscale.buttoncalculations(bg.width,bg.height,1280,720);
 			// Both width and height are divided from Screen.width, so the shape does not change
 			// with screen height, and the inset is placed at offset 0,0.
 			child.guiTexture.pixelInset = new Rect(0,0,Screen.width/Guitexscale.ydashval,Screen.width/Guitexscale.zval);
 		}
 		foreach (Transform child in Settingsgroup) {// finding all props in Settingsgroup
 			Rect bg = child.guiTexture.pixelInset;
-			float t11 = bg.width;
-			Rect  bg22 = child.guiTexture.pixelInset;				
-			Guitexscale.buttoncalculations(t11,bg22.height,1280,720);
+			Guitexscale.buttoncalculations(bg.width,bg.height,1280,720);
 			child.guiTexture.pixelInset = new Rect(0,0,Screen.width/Guitexscale.ydashval,Screen.width/Guitexscale.zval);
 		}
 		foreach (Transform child in Levelgroup) {// finding all props in Levelgroup
 			Rect bg = child.guiTexture.pixelInset;
-			float t111 = bg.width;
-			Rect  qw = child.guiTexture.pixelInset;
-			Guitexscale.buttoncalculations(t111,qw.height,1280,720);
+			Guitexscale.buttoncalculations(bg.width,bg.height,1280,720);
 			child.guiTexture.pixelInset = new Rect(0,0,Screen.width/Guitexscale.ydashval,Screen.width/Guitexscale.zval);
 		}
 		foreach (Transform child in Upgradegroup) {// finding all props in Upgradegroup
 			Rect bg = child.guiTexture.pixelInset;
-			float t1111 = bg.width;
-			Rect  bg2 = child.guiTexture.pixelInset;
-			Guitexscale.buttoncalculations(t1111,bg2.height,1280,720);
+			Guitexscale.buttoncalculations(bg.width,bg.height,1280,720);
 			child.guiTexture.pixelInset = new Rect(0,0,Screen.width/Guitexscale.ydashval,Screen.width/Guitexscale.zval);
 		}
 		foreach (Transform child in Levelsparent) {// finding all props in Levelsparent
 			Rect bg = child.guiTexture.pixelInset;
-			float t12 = bg.width;
-			Rect  bg2 = child.guiTexture.pixelInset;
-			Guitexscale.buttoncalculations(t12,bg2.height,1280,720);
+			Guitexscale.buttoncalculations(bg.width,bg.height,1280,720);
 			child.guiTexture.pixelInset = new Rect(0,0,Screen.width/Guitexscale.ydashval,Screen.width/Guitexscale.zval);
 		}
 		foreach (Transform child in Storegroup) {// finding all props in Storegroup
 			Rect bg = child.guiTexture.pixelInset;
-			float t123 = bg.width;
-			Rect  bg2 = child.guiTexture.pixelInset;
-			Guitexscale.buttoncalculations(t123,bg2.height,1280,720);
+			Guitexscale.buttoncalculations(bg.width,bg.height,1280,720);
 			child.guiTexture.pixelInset = new Rect(0,0,Screen.width/Guitexscale.ydashval,Screen.width/Guitexscale.zval);
 		}
 	}

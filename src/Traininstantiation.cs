@@ -8,7 +8,7 @@ public class Traininstantiation : MonoBehaviour
 	/// </summary>
 	void Awake()
 	{
-		var bojk = Instantiate(Resources.Load("Trainupgrade/Train"+Menu.Trainnumber),transform.position,transform.rotation) as GameObject;
+		Instantiate(Resources.Load("Trainupgrade/Train"+Menu.Trainnumber),transform.position,transform.rotation);
 	}
 
 }

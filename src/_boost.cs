@@ -39,8 +39,7 @@ public class _boost : MonoBehaviour
         Color alpha = transform.renderer.material.color;
         // Alpha is InverseLerp(0, Timerepeat, FadeTime / FadeMax), clamped to 0..1. With the
         // default FadeTime of 2, the ratio runs from 0.5 to 2.45.
-        float generatedValue = Mathf.InverseLerp(0, Timerepeat, FadeTime / FadeMax);
-        alpha.a = generatedValue;
+        alpha.a = Mathf.InverseLerp(0, Timerepeat, FadeTime / FadeMax);
         transform.renderer.material.color = alpha;
 
         if (fadein)

@@ -23,9 +23,7 @@ public class loading : MonoBehaviour
 	
 	// Update is called once per frame
 	void Update () {
-		float Prog = Application.GetStreamProgressForLevel(""+levelname);
-	
-		StartCoroutine(waittoload (Prog));
+		StartCoroutine(waittoload (Application.GetStreamProgressForLevel(""+levelname)));
 		
 	}
 	
